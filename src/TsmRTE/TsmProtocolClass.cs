@@ -1,0 +1,9 @@
+namespace TsmRTE
+{
+    /// <summary>
+    /// Marker subclass; it adds nothing to TsmClass.
+    /// </summary>
+    public class TsmProtocolClass : TsmClass
+    {
+    }
+}
