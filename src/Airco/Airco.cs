@@ -4,7 +4,7 @@ using TsmRTE;
 
 namespace Airco
 {
-    public class Airco
+    public class AircoProgram
     {
         /// <summary>
         /// Switches: "-l=N" sets the log level, while "-C", "-L" and "-S" followed by "+" turn on

@@ -1,8 +1,6 @@
 namespace Airco
 {
   using System;
-  using Pool;
-  using Interface;
   using TsmRTE;
   public class Cla_0155_0156 : TsmProtocolClass
   {
