@@ -1,6 +1,7 @@
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using Xunit;
 
 namespace Airco.Tests
@@ -18,10 +19,15 @@ namespace Airco.Tests
             oInfo.RedirectStandardOutput = true;
             using (Process oProcess = Process.Start(oInfo))
             {
-                string sOut = oProcess.StandardOutput.ReadToEnd();
-                Assert.True(oProcess.WaitForExit(60000));
+                Task<string> oOut = oProcess.StandardOutput.ReadToEndAsync();
+                bool bEnded = oProcess.WaitForExit(30000);
+                if (!bEnded)
+                {
+                    oProcess.Kill();
+                }
+                Assert.True(bEnded, "the program runs within 30 seconds");
                 Assert.Equal(0, oProcess.ExitCode);
-                return sOut;
+                return oOut.Result;
             }
         }
 

@@ -261,15 +261,16 @@ namespace Airco.Tests
 
         /// <summary>
         /// Activate, Execute and Deactivate as Main does, in a folder of its own; keeps the files.
+        /// aExecute, when given, runs in place of Execute.
         /// </summary>
-        public TestSystem Run()
+        public TestSystem Run(Action aExecute = null)
         {
             string sOld = Environment.CurrentDirectory;
             Environment.CurrentDirectory = TestFolder.Make();
             try
             {
                 Activate();
-                Execute();
+                (aExecute ?? Execute)();
                 Deactivate();
                 Log = File.ReadAllText("TismLog_0001.txt");
                 Seq = File.ReadAllText("TismSeq_0001.txt");

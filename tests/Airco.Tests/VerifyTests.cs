@@ -96,17 +96,32 @@ namespace Airco.Tests
             Leaf oIdle = oServer.Machine.State("Idle");
             oServer.Machine.On(oIdle, 1, 1, oIdle);
             Machine oUi = oSys.Mock("Ui");
-            Leaf oA = oUi.State("A", 1);
             TsmPort oPort = oServer.AsyncPort();
-            oUi.On(oA, TsmClass.NativePortId, 1, oA, h => oUi.Call(oPort, 1));
+            Leaf oSend = oUi.State("Send0", 1);
+            for (int i = 1; i <= TsmIntQueue.Capacity + 1; i++)
+            {
+                Leaf oNext = oUi.State("Send" + i, 1);
+                oUi.On(oSend, TsmClass.NativePortId, 1, oNext, h => oUi.Call(oPort, 1));
+                oSend = oNext;
+            }
+            TsmIntQueue oQueue = null;
+            TsmEnvelope[] aEnvelopes = Enumerable.Range(0, TsmIntQueue.Capacity + 1)
+                .Select(i => new TsmEnvelope(new TsmTrigger(i), oServer.Machine)).ToArray();
 
-            oSys.Run();
+            oSys.Run(() =>
+            {
+                oSys.Execute();
+                Assert.Equal(1, TsmRecorder.NumberOfQueueOverflows);
+                oQueue = new TsmIntQueue("Queue");
+                foreach (TsmEnvelope oEnvelope in aEnvelopes)
+                {
+                    oQueue.Put(oEnvelope);
+                }
+            });
 
-            Assert.Equal(1, TsmRecorder.NumberOfQueueOverflows);
             Assert.Contains("**** QUEUE OVERFLOW", oSys.Log);
-
-            // The last scenario sends without a release: the queue stays full, the ninth is dropped.
-            Assert.Equal(TsmIntQueue.Capacity, oServer.Thread.ExtQueue.Count);
+            Assert.Equal(2, TsmRecorder.NumberOfQueueOverflows);
+            Assert.Equal(aEnvelopes.Take(TsmIntQueue.Capacity).Concat(new TsmEnvelope[] { null }), aEnvelopes.Select(e => oQueue.Get()));
         }
 
         [Fact]
@@ -158,8 +173,8 @@ namespace Airco.Tests
         }
 
         /// <summary>
-        /// Both branches of the choice lead to the same state: the second branch ends its scenario
-        /// there, so the model has 4 scenarios and 5 states.
+        /// Both branches of the choice lead to the same state, from which the user has two natives:
+        /// the second branch ends its scenario there, so the model has 6 scenarios and 5 states.
         /// </summary>
         [Fact]
         public void BothBranchesOfAChoiceAreExploredAndAReachedStateIsNotExploredAgain()
@@ -173,15 +188,17 @@ namespace Airco.Tests
             oMachine.On(oA, 1, 1, oB);
             Machine oUi = oSys.Mock("Ui");
             Leaf oIdle = oUi.State("Idle", 1);
-            Leaf oMid = oUi.State("Mid", 2);
+            Leaf oMid = oUi.State("Mid", 2, 3);
+            Leaf oDone = oUi.State("Done");
             TsmPort oPort = oServer.AsyncPort();
             oUi.On(oIdle, TsmClass.NativePortId, 1, oMid, h => oUi.Call(oPort, 1));
-            oUi.On(oMid, TsmClass.NativePortId, 2, oUi.State("Done"));
+            oUi.On(oMid, TsmClass.NativePortId, 2, oDone);
+            oUi.On(oMid, TsmClass.NativePortId, 3, oDone);
 
             oSys.Run();
 
             Assert.Equal(0, TsmRecorder.NumberOfUnvisitedTransitions);
-            Assert.Equal(4, TsmSupervisor.NumberOfScenarios);
+            Assert.Equal(6, TsmSupervisor.NumberOfScenarios);
             Assert.Equal(5, TsmSupervisor.NumberOfStates);
         }
 
