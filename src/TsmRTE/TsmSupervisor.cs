@@ -192,22 +192,22 @@ namespace TsmRTE
 
                     sState = State();
                     int[] aEarlier;
-                    if (mPosition < iReplayed)
+                    // The items before iReplayed replay what an earlier scenario explored.
+                    if (mPosition >= iReplayed)
                     {
-                        // Replaying the scenario's start, which an earlier scenario explored.
-                    }
-                    else if (oReached.TryGetValue(sState, out aEarlier))
-                    {
-                        if (aEarlier[1] == TsmRecorder.NumberOfExtCalls)
+                        if (oReached.TryGetValue(sState, out aEarlier))
                         {
-                            NumberOfCycles += 1;
-                            TsmRecorder.Show("**** CYCLE", aEarlier[0]);
+                            if (aEarlier[1] == TsmRecorder.NumberOfExtCalls)
+                            {
+                                NumberOfCycles += 1;
+                                TsmRecorder.Show("**** CYCLE", aEarlier[0]);
+                            }
+                            break;
                         }
-                        break;
-                    }
-                    else if (!oVisited.Add(sState))
-                    {
-                        break;
+                        if (!oVisited.Add(sState))
+                        {
+                            break;
+                        }
                     }
                     oReached[sState] = new int[] { TsmRecorder.NumberOfRecords, TsmRecorder.NumberOfExtCalls };
                 }
