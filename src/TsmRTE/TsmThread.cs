@@ -55,7 +55,6 @@ namespace TsmRTE
         internal TsmThreadState State { get { return mState; } set { mState = value; } }
         internal TsmTrigger WaitTrigger { get { return mWaitTrigger; } }
         internal TsmClass Owner { get { return mOwner; } }
-        internal string Name { get { return mName; } }
 
         internal bool HasMessage
         {
