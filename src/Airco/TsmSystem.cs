@@ -18,7 +18,7 @@ namespace Airco
             mNrComponents = 1;
             mComponents = new TsmComponent[mNrComponents];
 
-            ExecEnv = new Com_0208_0209(null, "ExecEnv");
+            ExecEnv = new Com_0208_0209(this, "ExecEnv");
 
             mComponents[0] = ExecEnv;
         }

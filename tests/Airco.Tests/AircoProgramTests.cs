@@ -44,8 +44,8 @@ namespace Airco.Tests
             Assert.DoesNotContain("Unvisited", sLog);
             Assert.DoesNotContain("****", sLog);
             string[] aSeq = File.ReadAllLines(Path.Combine(sDir, "TismSeq_0001.txt"));
-            Assert.Contains(aSeq, s => s.StartsWith("Class,( ExecEnv > Airco > AircoInstance ),"));
-            Assert.Contains(aSeq, s => s.StartsWith("Comp,( ExecEnv > Airco ),"));
+            Assert.Contains(aSeq, s => s.StartsWith("Class,( Xmi > ExecEnv > Airco > AircoInstance ),"));
+            Assert.Contains(aSeq, s => s.StartsWith("Comp,( Xmi > ExecEnv > Airco ),"));
             Assert.Contains("Scenario,1", aSeq);
             Assert.Contains(aSeq, s => s.StartsWith("C,On,"));
         }
