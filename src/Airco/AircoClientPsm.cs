@@ -197,7 +197,7 @@ namespace Airco
         /// </summary>
         public override TsmRTE.TsmProspect GetProspect(int PortId, int Command)
         {
-            if( PortId == -1 ) // NoPort
+            if( PortId == TsmRTE.TsmClass.NativePortId )
             {
                 if( Command == 68 ) // this
                 {
@@ -213,7 +213,7 @@ namespace Airco
         /// </summary>
         public override void ExecuteTrigger(TsmRTE.TsmHandler oHandler)
         {
-            if( oHandler.Trigger.PortId == -1 ) // NoPort
+            if( oHandler.Trigger.PortId == TsmRTE.TsmClass.NativePortId )
             {
                 if( oHandler.Trigger.Command == 68 ) // this
                 {
@@ -313,7 +313,7 @@ namespace Airco
         /// </summary>
         public override TsmRTE.TsmProspect GetProspect(int PortId, int Command)
         {
-            if( PortId == -1 ) // NoPort
+            if( PortId == TsmRTE.TsmClass.NativePortId )
             {
                 if( Command == 69 ) // this
                 {
@@ -325,7 +325,7 @@ namespace Airco
 
         public override void ExecuteTrigger(TsmRTE.TsmHandler oHandler)
         {
-            if( oHandler.Trigger.PortId == -1 ) // NoPort
+            if( oHandler.Trigger.PortId == TsmRTE.TsmClass.NativePortId )
             {
                 if( oHandler.Trigger.Command == 69 ) // this
                 {
@@ -415,7 +415,7 @@ namespace Airco
 
         public override TsmRTE.TsmProspect GetProspect(int PortId, int Command)
         {
-            if( PortId == -1 ) // NoPort
+            if( PortId == TsmRTE.TsmClass.NativePortId )
             {
                 if( Command == 67 ) // this
                 {
@@ -427,7 +427,7 @@ namespace Airco
 
         public override void ExecuteTrigger(TsmRTE.TsmHandler oHandler)
         {
-            if( oHandler.Trigger.PortId == -1 ) // NoPort
+            if( oHandler.Trigger.PortId == TsmRTE.TsmClass.NativePortId )
             {
                 if( oHandler.Trigger.Command == 67 ) // this
                 {
@@ -566,7 +566,7 @@ namespace Airco
         /// </summary>
         public override TsmRTE.TsmProspect GetProspect(int PortId, int Command)
         {
-            if( PortId == -1 ) // NoPort
+            if( PortId == TsmRTE.TsmClass.NativePortId )
             {
                 switch( Command )
                 {
@@ -672,7 +672,7 @@ namespace Airco
 
         public override TsmRTE.TsmProspect GetProspect(int PortId, int Command)
         {
-            if( PortId == -1 ) // NoPort
+            if( PortId == TsmRTE.TsmClass.NativePortId )
             {
                 if( Command == 73 ) // this
                 {
@@ -688,7 +688,7 @@ namespace Airco
         /// </summary>
         public override void ExecuteTriggerCompound(TsmRTE.TsmHandler oHandler)
         {
-            if( oHandler.Trigger.PortId == -1 ) // NoPort
+            if( oHandler.Trigger.PortId == TsmRTE.TsmClass.NativePortId )
             {
                 if( oHandler.Trigger.Command == 73 ) // this
                 {
@@ -778,7 +778,7 @@ namespace Airco
 
         public override TsmRTE.TsmProspect GetProspect(int PortId, int Command)
         {
-            if( PortId == -1 ) // NoPort
+            if( PortId == TsmRTE.TsmClass.NativePortId )
             {
                 if( Command == 72 ) // this
                 {
@@ -790,7 +790,7 @@ namespace Airco
 
         public override void ExecuteTrigger(TsmRTE.TsmHandler oHandler)
         {
-            if( oHandler.Trigger.PortId == -1 ) // NoPort
+            if( oHandler.Trigger.PortId == TsmRTE.TsmClass.NativePortId )
             {
                 if( oHandler.Trigger.Command == 72 ) // this
                 {
@@ -900,7 +900,7 @@ namespace Airco
         /// </summary>
         public override TsmRTE.TsmProspect GetProspect(int PortId, int Command)
         {
-            if( PortId == -1 ) // NoPort
+            if( PortId == TsmRTE.TsmClass.NativePortId )
             {
                 switch( Command )
                 {

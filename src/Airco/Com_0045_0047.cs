@@ -79,7 +79,7 @@ public class Com_0045_0047 : TsmCompound
 	{
 		switch( PortId )
 		{
-			case -1 :
+			case TsmClass.NativePortId :
 			{
 				switch( Command )
 				{
@@ -98,7 +98,7 @@ public class Com_0045_0047 : TsmCompound
 	{
 		switch( oHandler.Trigger.PortId )
 		{
-			case -1 :
+			case TsmClass.NativePortId :
 			{
 				switch( oHandler.Trigger.Command )
 				{

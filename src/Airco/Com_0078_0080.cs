@@ -52,7 +52,7 @@ namespace Airco
         {
             switch ( PortId ) 
             {
-                case -1: 
+                case TsmClass.NativePortId: 
                     switch ( Command ) 
                     {
                         case 98: 
@@ -66,7 +66,7 @@ namespace Airco
         {
             switch ( oHandler.Trigger.PortId ) 
             {
-                case -1: 
+                case TsmClass.NativePortId: 
                     switch ( oHandler.Trigger.Command ) 
                     {
                         case 98: 

@@ -51,7 +51,7 @@ namespace Airco
         {
             switch ( PortId ) 
             {
-                case -1: 
+                case TsmClass.NativePortId: 
                     switch ( Command ) 
                     {
                         case 96: 
@@ -69,7 +69,7 @@ namespace Airco
         {
             switch ( oHandler.Trigger.PortId ) 
             {
-                case -1: 
+                case TsmClass.NativePortId: 
                     switch ( oHandler.Trigger.Command ) 
                     {
                         case 96: 

@@ -178,7 +178,7 @@ namespace Airco
     {
       switch (PortId)
       {
-        case -1: switch (Command)
+        case TsmClass.NativePortId: switch (Command)
           {
             case 181: return TsmProspect.OK;
           }
@@ -195,7 +195,7 @@ namespace Airco
     {
       switch (oHandler.Trigger.PortId)
       {
-        case -1: 
+        case TsmClass.NativePortId: 
           switch (oHandler.Trigger.Command)
           {
             case 181: TsmRecorder.AddNative("( FanClientPsm >> Busy >> Low ) => ( FanClientPsm >> Busy >> High ) # ToHigh();");
@@ -286,7 +286,7 @@ namespace Airco
     {
       switch (PortId)
       {
-        case -1: switch (Command)
+        case TsmClass.NativePortId: switch (Command)
           {
             case 182: return TsmProspect.OK;
           }
@@ -299,7 +299,7 @@ namespace Airco
     {
       switch (oHandler.Trigger.PortId)
       {
-        case -1: switch (oHandler.Trigger.Command)
+        case TsmClass.NativePortId: switch (oHandler.Trigger.Command)
           {
             case 182: TsmRecorder.AddNative("( FanClientPsm >> Busy >> High ) => ( FanClientPsm >> Busy >> Low ) # ToLow();");
               oHandler.Action = TsmHandlerAction.TRANSITION;
@@ -397,7 +397,7 @@ namespace Airco
     {
       switch (PortId)
       {
-        case -1: switch (Command)
+        case TsmClass.NativePortId: switch (Command)
           {
             case 181: return TsmProspect.OK;
             case 182: return TsmProspect.OK;
@@ -479,7 +479,7 @@ namespace Airco
     {
       switch (PortId)
       {
-        case -1: switch (Command)
+        case TsmClass.NativePortId: switch (Command)
           {
             case 186: return TsmProspect.OK;
           }
@@ -492,7 +492,7 @@ namespace Airco
     {
       switch (oHandler.Trigger.PortId)
       {
-        case -1: switch (oHandler.Trigger.Command)
+        case TsmClass.NativePortId: switch (oHandler.Trigger.Command)
           {
             case 186: TsmRecorder.AddNative(
               "( FanClientPsm >> Busy ) => ( FanClientPsm >> Idle ) # Stop();");
@@ -589,7 +589,7 @@ namespace Airco
     {
       switch (PortId)
       {
-        case -1: switch (Command)
+        case TsmClass.NativePortId: switch (Command)
           {
             case 184: return TsmProspect.OK;
             case 185: return TsmProspect.OK;
@@ -603,7 +603,7 @@ namespace Airco
     {
       switch (oHandler.Trigger.PortId)
       {
-        case -1: 
+        case TsmClass.NativePortId: 
           switch (oHandler.Trigger.Command)
           {
             case 184: 
@@ -739,7 +739,7 @@ namespace Airco
     {
       switch (PortId)
       {
-        case -1: switch (Command)
+        case TsmClass.NativePortId: switch (Command)
           {
             case 186: return TsmProspect.OK;
             case 181: return TsmProspect.OK;

@@ -87,7 +87,7 @@ public class Lea_0048_0050 : TsmLeaf
 		switch( PortId )
 		{
 			// Only native port -1 with commands 54 or 56 is accepted.
-			case -1 :
+			case TsmClass.NativePortId :
 			{
 				switch( Command )
 				{
@@ -105,7 +105,7 @@ public class Lea_0048_0050 : TsmLeaf
 	{
 		switch( oHandler.Trigger.PortId )
 		{
-			case -1 :
+			case TsmClass.NativePortId :
 			{
 				switch( oHandler.Trigger.Command )
 				{

@@ -67,7 +67,7 @@ public class Lea_0048_0051 : TsmLeaf
 		switch( PortId )
 		{
 			// Only native port -1, command 55 is accepted.
-			case -1 :
+			case TsmClass.NativePortId :
 			{
 				switch( Command )
 				{
@@ -83,7 +83,7 @@ public class Lea_0048_0051 : TsmLeaf
 	{
 		switch( oHandler.Trigger.PortId )
 		{
-			case -1 :
+			case TsmClass.NativePortId :
 			{
 				switch( oHandler.Trigger.Command )
 				{

@@ -61,7 +61,7 @@ namespace Airco
             {
                 // Port -1 carries internal commands; Idle answers no sensor callbacks, so on port
                 // 76 it reports NOK.
-                case -1: 
+                case TsmClass.NativePortId: 
                     switch ( Command ) 
                     {
                         case 90: 
@@ -77,7 +77,7 @@ namespace Airco
         {
             switch ( oHandler.Trigger.PortId ) 
             {
-                case -1: 
+                case TsmClass.NativePortId: 
                     switch ( oHandler.Trigger.Command ) 
                     {
                         case 90: 

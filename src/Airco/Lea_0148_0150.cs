@@ -65,7 +65,7 @@ namespace Airco
 			switch ( PortId )
 			{
 			// Port -1 carries the internal Start and Stop commands, not a fan port.
-			case -1:
+			case TsmClass.NativePortId:
 				switch ( Command )
 				{
 				case 152:
@@ -84,7 +84,7 @@ namespace Airco
 		{
 			switch ( oHandler.Trigger.PortId )
 			{
-			case -1:
+			case TsmClass.NativePortId:
 				switch ( oHandler.Trigger.Command )
 				{
 				// Marks the handler so the region runs transition 152; the visit flag feeds

@@ -54,7 +54,7 @@ namespace Airco
 		{
 			switch ( PortId )
 			{
-			case -1:
+			case TsmClass.NativePortId:
 				switch ( Command )
 				{
 				case 153:
@@ -73,7 +73,7 @@ namespace Airco
 		{
 			switch ( oHandler.Trigger.PortId )
 			{
-			case -1:
+			case TsmClass.NativePortId:
 				switch ( oHandler.Trigger.Command )
 				{
 				// Recording comes first, then the handler is marked so the region performs

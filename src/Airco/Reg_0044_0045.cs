@@ -59,7 +59,7 @@ public class Reg_0044_0045 : TsmRegion
 	{
 		switch( PortId )
 		{
-			case -1 :
+			case TsmClass.NativePortId :
 			{
 				// Accepts Outer's native 52 and the Idle and Cooling natives.
 				switch( Command )

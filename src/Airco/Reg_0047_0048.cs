@@ -80,7 +80,7 @@ public class Reg_0047_0048 : TsmRegion
 	{
 		switch( PortId )
 		{
-			case -1 :
+			case TsmClass.NativePortId :
 			{
 				// Accepts the natives of both leaves; 56 is handled inside Idle and has no case in
 				// ExecuteTransition.

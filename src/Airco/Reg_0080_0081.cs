@@ -60,7 +60,7 @@ namespace Airco
             {
                 // 90 and 92 are listed here too, because a prospect query must reach Idle through
                 // Inner.
-                case -1: 
+                case TsmClass.NativePortId: 
                     switch ( Command ) 
                     {
                         case 96: 

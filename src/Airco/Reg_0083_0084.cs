@@ -79,7 +79,7 @@ namespace Airco
         {
             switch ( PortId ) 
             {
-                case -1: 
+                case TsmClass.NativePortId: 
                     switch ( Command ) 
                     {
                         case 90: 

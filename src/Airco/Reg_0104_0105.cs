@@ -41,7 +41,7 @@ namespace Airco
     /// </summary>
     public override TsmProspect GetProspect ( int PortId, int Command ) {  
     switch ( PortId ){ 
-        case -1:
+        case TsmClass.NativePortId:
         switch ( Command ){ 
             case 118:
                 return TsmProspect.OK;

@@ -65,7 +65,7 @@ namespace Airco
 		{
 			switch ( PortId )
 			{
-			case -1:
+			case TsmClass.NativePortId:
 				switch ( Command )
 				{
 				case 152:

@@ -50,7 +50,7 @@ namespace Airco
 
 		switch(PortId)
 		{
-			case -1: // natives
+			case TsmClass.NativePortId:
 			switch(Command)
 			{
 				case 98: 
@@ -617,7 +617,7 @@ namespace Airco
 
 		switch(PortId)
 		{
-			case -1: // natives
+			case TsmClass.NativePortId:
 			switch(Command)
 			{
 				case 118: // CbAbove
@@ -637,7 +637,7 @@ namespace Airco
 		//NATIVE : CbAbove 
 		switch(oHandler.Trigger.PortId)
 		{
-			case -1: 
+			case TsmClass.NativePortId: 
 			switch(oHandler.Trigger.Command)
 			{
 
@@ -722,7 +722,7 @@ namespace Airco
 
 		switch(PortId)
 		{
-			case -1: // natives
+			case TsmClass.NativePortId:
 			switch(Command)
 			{
 				case 120: // CbBelow
@@ -742,7 +742,7 @@ namespace Airco
 		//NATIVE : CbBelow 
 		switch(oHandler.Trigger.PortId)
 		{
-			case -1: 
+			case TsmClass.NativePortId: 
 			switch(oHandler.Trigger.Command)
 			{
 
@@ -860,7 +860,7 @@ namespace Airco
 
 		switch(PortId)
 		{
-			case -1: // natives
+			case TsmClass.NativePortId:
 			switch(Command)
 			{
 				case 118: // CbAbove
@@ -1088,7 +1088,7 @@ namespace Airco
 
 		switch(PortId)
 		{
-			case -1: // natives
+			case TsmClass.NativePortId:
 			switch(Command)
 			{
 				case 124: // CbStopped
@@ -1108,7 +1108,7 @@ namespace Airco
 		//NATIVE : CbStopped 
 		switch(oHandler.Trigger.PortId)
 		{
-			case -1: 
+			case TsmClass.NativePortId: 
 			switch(oHandler.Trigger.Command)
 			{
 
@@ -1214,7 +1214,7 @@ namespace Airco
 
 		switch(PortId)
 		{
-			case -1: // natives
+			case TsmClass.NativePortId:
 			switch(Command)
 			{
 				case 118: // CbAbove

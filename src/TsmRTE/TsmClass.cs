@@ -12,7 +12,7 @@ namespace TsmRTE
     public class TsmClass : TsmBase
     {
         /// <summary>
-        /// Port id -1 marks native triggers; state switches use case -1 for these.
+        /// Port id that marks native triggers; the state switches match it for these.
         /// </summary>
         public const int NativePortId = -1;
         public TsmFsm[] oFsms;
