@@ -11,7 +11,7 @@ namespace Airco
             TsmName = "InitialState";
             TsmParent = oParent;
             mNrTransitions = 1;
-            mTransitions = new TsmRTE.TsmTransition[1];
+            mTransitions = new TsmRTE.TsmTransition[mNrTransitions];
             mTransitions[0] = new TsmRTE.TsmTransition( 66, "( AircoClientPsm >> Active > Fan > InitialState ) => ( AircoClientPsm >> Active > Fan > ReportLevel )" );
         }
 
@@ -68,7 +68,7 @@ namespace Airco
             TsmName = "ChoiceState";
             TsmParent = oParent;
             mNrTransitions = 2;
-            mTransitions = new TsmRTE.TsmTransition[2];
+            mTransitions = new TsmRTE.TsmTransition[mNrTransitions];
             mTransitions[0] = new TsmRTE.TsmTransition( 64, "( AircoClientPsm >> Active > Fan > ChoiceState ) => ( AircoClientPsm >> Active > Fan > Low )" );
             mTransitions[1] = new TsmRTE.TsmTransition( 65, "( AircoClientPsm >> Active > Fan > ChoiceState ) => ( AircoClientPsm >> Active > Fan > High )" );
         }
@@ -154,7 +154,7 @@ namespace Airco
             TsmName = "Low";
             TsmParent = oParent;
             mNrTransitions = 1;
-            mTransitions = new TsmRTE.TsmTransition[1];
+            mTransitions = new TsmRTE.TsmTransition[mNrTransitions];
             mTransitions[0] = new TsmRTE.TsmTransition( 68, "( AircoClientPsm >> Active > Fan > Low ) => ( AircoClientPsm >> Active > Fan > High )" );
         }
 
@@ -273,7 +273,7 @@ namespace Airco
             TsmName = "High";
             TsmParent = oParent;
             mNrTransitions = 1;
-            mTransitions = new TsmRTE.TsmTransition[1];
+            mTransitions = new TsmRTE.TsmTransition[mNrTransitions];
             mTransitions[0] = new TsmRTE.TsmTransition( 69, "( AircoClientPsm >> Active > Fan > High ) => ( AircoClientPsm >> Active > Fan > Low )" );
         }
 
@@ -384,7 +384,7 @@ namespace Airco
             TsmName = "ReportLevel";
             TsmParent = oParent;
             mNrTransitions = 1;
-            mTransitions = new TsmRTE.TsmTransition[1];
+            mTransitions = new TsmRTE.TsmTransition[mNrTransitions];
             mTransitions[0] = new TsmRTE.TsmTransition( 67, "( AircoClientPsm >> Active > Fan > ReportLevel ) => ( AircoClientPsm >> Active > Fan > ChoiceState )" );
         }
 
@@ -649,7 +649,7 @@ namespace Airco
             mRegions.Add( oReg_0044_0045 );
             mRegions.Add( oReg_0044_0058 );
             mNrTransitions = 1;
-            mTransitions = new TsmRTE.TsmTransition[1];
+            mTransitions = new TsmRTE.TsmTransition[mNrTransitions];
             mTransitions[0] = new TsmRTE.TsmTransition( 73, "( AircoClientPsm >> Active ) => ( AircoClientPsm >> Standby )" );
         }
 
@@ -744,7 +744,7 @@ namespace Airco
             TsmName = "Standby";
             TsmParent = oParent;
             mNrTransitions = 1;
-            mTransitions = new TsmRTE.TsmTransition[1];
+            mTransitions = new TsmRTE.TsmTransition[mNrTransitions];
             mTransitions[0] = new TsmRTE.TsmTransition( 72, "( AircoClientPsm >> Standby ) => ( AircoClientPsm >> Active )" );
         }
 

@@ -11,7 +11,7 @@ namespace Airco
          TsmName = "InitialState";
          TsmParent = oParent;
          mNrTransitions = 1;
-         mTransitions = new TsmTransition[ 1 ];
+         mTransitions = new TsmTransition[ mNrTransitions ];
          mTransitions[ 0 ] = new TsmTransition( 269, "( AircoFsm >> InitialState ) => ( AircoFsm >> Standby )" );
       }
   
@@ -55,7 +55,7 @@ namespace Airco
          TsmName = "InitialState";
          TsmParent = oParent;
          mNrTransitions = 1;
-         mTransitions = new TsmTransition[ 1 ];
+         mTransitions = new TsmTransition[ mNrTransitions ];
          mTransitions[ 0 ] = new TsmTransition( 245, "( AircoFsm >> Active > Cooler > InitialState ) => ( AircoFsm >> Active > Cooler > Idle )" );
       }
   
@@ -147,7 +147,7 @@ namespace Airco
          TsmName = "ConnExitRef";
          TsmParent = oParent;
          mNrTransitions = 1;
-         mTransitions = new TsmTransition[ 1 ];
+         mTransitions = new TsmTransition[ mNrTransitions ];
          mTransitions[ 0 ] = new TsmTransition( 248, "( AircoFsm >> Active > Cooler > Cooling > ConnExitRef ) => ( AircoFsm >> Active > Cooler > Idle )" );
       }
   
@@ -188,7 +188,7 @@ namespace Airco
          TsmName = "ConnExitRef";
          TsmParent = oParent;
          mNrTransitions = 1;
-         mTransitions = new TsmTransition[ 1 ];
+         mTransitions = new TsmTransition[ mNrTransitions ];
          mTransitions[ 0 ] = new TsmTransition( 249, "( AircoFsm >> Active > Cooler > Cooling > ConnExitRef ) => ( AircoFsm >> Active > Cooler > FinalState )" );
       }
   
@@ -229,7 +229,7 @@ namespace Airco
          TsmName = "InitialState";
          TsmParent = oParent;
          mNrTransitions = 1;
-         mTransitions = new TsmTransition[ 1 ];
+         mTransitions = new TsmTransition[ mNrTransitions ];
          mTransitions[ 0 ] = new TsmTransition( 313, "( AircoFsm > CoolingSubFsm >> InitialState ) => ( AircoFsm > CoolingSubFsm >> Composite )" );
       }
   
@@ -270,7 +270,7 @@ namespace Airco
          TsmName = "InitialState";
          TsmParent = oParent;
          mNrTransitions = 1;
-         mTransitions = new TsmTransition[ 1 ];
+         mTransitions = new TsmTransition[ mNrTransitions ];
          mTransitions[ 0 ] = new TsmTransition( 325, "( AircoFsm > StoppingSubFsm >> InitialState ) => ( AircoFsm > StoppingSubFsm >> Wait )" );
       }
   
@@ -353,7 +353,7 @@ namespace Airco
          TsmName   = "Wait";
          TsmParent = oParent;
          mNrTransitions = 3;
-         mTransitions   = new TsmTransition[ 3 ];
+         mTransitions   = new TsmTransition[ mNrTransitions ];
          mTransitions[ 0 ] = new TsmTransition( 326, "( AircoFsm > StoppingSubFsm >> Wait ) => ( AircoFsm > StoppingSubFsm >> Wait ) : rp_sensor->CbAbove" );
          mTransitions[ 1 ] = new TsmTransition( 327, "( AircoFsm > StoppingSubFsm >> Wait ) => ( AircoFsm > StoppingSubFsm >> Wait ) : rp_sensor->CbBelow" );
          mTransitions[ 2 ] = new TsmTransition( 328, "( AircoFsm > StoppingSubFsm >> Wait ) => ( AircoFsm > StoppingSubFsm >> FinalState ) : rp_sensor->CbStopped" );

@@ -123,7 +123,7 @@ public class Ini_0251_0252 : TsmPseudo {
         TsmName = "InitialState";
         TsmParent = oParent;
         mNrTransitions = 1;
-        mTransitions = new TsmTransition[1];
+        mTransitions = new TsmTransition[mNrTransitions];
         mTransitions[0] = new TsmTransition(262, 
             "( AircoFsm >> Active > Fan > InitialState ) => ( AircoFsm >> Active > Fan > ReportLevel )");
     }
@@ -193,7 +193,7 @@ public class Cho_0251_0254 : TsmPseudo {
         TsmName = "ChoiceState";
         TsmParent = oParent;
         mNrTransitions = 2;
-        mTransitions = new TsmTransition[2];
+        mTransitions = new TsmTransition[mNrTransitions];
         mTransitions[0] = new TsmTransition(266, 
             "( AircoFsm >> Active > Fan > ChoiceState ) => ( AircoFsm >> Active > Fan > Active >> Low )");
         mTransitions[1] = new TsmTransition(265, 
@@ -248,7 +248,7 @@ public class Lea_0256_0257 : TsmLeaf {
         TsmName = "Low";
         TsmParent = oParent;
         mNrTransitions = 1;
-        mTransitions = new TsmTransition[1];
+        mTransitions = new TsmTransition[mNrTransitions];
         mTransitions[0] = new TsmTransition(259, 
             "( AircoFsm >> Active > Fan > Active >> Low ) => ( AircoFsm >> Active > Fan > Active >> High ) : pp_airco->FanHigh");
     }
@@ -338,7 +338,7 @@ public class Lea_0256_0258 : TsmLeaf {
         TsmName = "High";
         TsmParent = oParent;
         mNrTransitions = 1;
-        mTransitions = new TsmTransition[1];
+        mTransitions = new TsmTransition[mNrTransitions];
         mTransitions[0] = new TsmTransition(260, 
             "( AircoFsm >> Active > Fan > Active >> High ) => ( AircoFsm >> Active > Fan > Active >> Low ) : pp_airco->FanLow");
     }
@@ -496,7 +496,7 @@ public class Com_0251_0255 : TsmCompound {
         oReg_0255_0256 = new Reg_0255_0256(this);
         mRegions.Add(oReg_0255_0256);
         mNrTransitions = 1;
-        mTransitions = new TsmTransition[1];
+        mTransitions = new TsmTransition[mNrTransitions];
         mTransitions[0] = new TsmTransition(263, 
             "( AircoFsm >> Active > Fan > Active ) => ( AircoFsm >> Active > Fan > FinalState ) : pp_airco->Off");
     }
@@ -583,7 +583,7 @@ public class Lea_0251_0261 : TsmLeaf {
         TsmName = "ReportLevel";
         TsmParent = oParent;
         mNrTransitions = 2;
-        mTransitions = new TsmTransition[2];
+        mTransitions = new TsmTransition[mNrTransitions];
         mTransitions[0] = new TsmTransition(267, 
             "( AircoFsm >> Active > Fan > ReportLevel ) => ( AircoFsm >> Active > Fan > FinalState ) : pp_airco->Off");
         mTransitions[1] = new TsmTransition(264, 
@@ -778,7 +778,7 @@ public class Com_0234_0236 : TsmCompound {
         mRegions.Add(oReg_0236_0237);
         mRegions.Add(oReg_0236_0251);
         mNrTransitions = 1;
-        mTransitions = new TsmTransition[1];
+        mTransitions = new TsmTransition[mNrTransitions];
         mTransitions[0] = new TsmTransition(271, 
             "( AircoFsm >> Active ) => ( AircoFsm >> Standby )");
     }
@@ -826,7 +826,7 @@ public class Lea_0234_0268 : TsmLeaf {
         TsmName = "Standby";
         TsmParent = oParent;
         mNrTransitions = 1;
-        mTransitions = new TsmTransition[1];
+        mTransitions = new TsmTransition[mNrTransitions];
         mTransitions[0] = new TsmTransition(270, 
             "( AircoFsm >> Standby ) => ( AircoFsm >> Active ) : pp_airco->On");
     }

@@ -15,7 +15,7 @@ namespace Airco
              TsmParent = oParent;
         
              mNrTransitions = 2;
-             mTransitions = new TsmTransition[2];
+             mTransitions = new TsmTransition[mNrTransitions];
              mTransitions[0] = new TsmTransition(131, "( SensorServerPsm >> Outer >> ChoiceState ) => ( SensorServerPsm >> Outer >> Get )");
              mTransitions[1] = new TsmTransition(132, "( SensorServerPsm >> Outer >> ChoiceState ) => ( SensorServerPsm >> Outer >> Get )");
 

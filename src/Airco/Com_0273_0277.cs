@@ -20,7 +20,7 @@ namespace Airco
 			mRegions.Add( oReg_0277_0278 );
 
 			mNrTransitions = 2;
-			mTransitions = new TsmTransition[2];
+			mTransitions = new TsmTransition[mNrTransitions];
 			// Slot 0 must stay 314 (Off) and slot 1 must stay 316 (Stop), because the handlers
 			// below index mTransitions by position.
 			mTransitions[0] = new TsmTransition( 314, "( AircoFsm > CoolingSubFsm >> Composite ) => ( AircoFsm > CoolingSubFsm >> OffStopping ) : pp_airco->Off" );

@@ -13,7 +13,7 @@ namespace Airco
              TsmParent = oParent;
         
              mNrTransitions = 1;
-             mTransitions = new TsmTransition[1];
+             mTransitions = new TsmTransition[mNrTransitions];
              mTransitions[0] = new TsmTransition(144, "( CoolerServerPsm >> InitialState ) => ( CoolerServerPsm >> Idle )");
 
         }

@@ -14,7 +14,7 @@ namespace Airco
              TsmParent = oParent;
         
              mNrTransitions = 1;
-             mTransitions = new TsmTransition[1];
+             mTransitions = new TsmTransition[mNrTransitions];
              mTransitions[0] = new TsmTransition(143, "( CoolerServerPsm >> Busy ) => ( CoolerServerPsm >> Idle ) : Stop");
 
         }

@@ -16,7 +16,7 @@ namespace Airco
 			TsmParent = oParent;
 
 			mNrTransitions = 4;
-			mTransitions = new TsmTransition[4];
+			mTransitions = new TsmTransition[mNrTransitions];
 			mTransitions[0] = new TsmTransition( 250, "( AircoFsm >> Active > Cooler > Idle ) => ( AircoFsm >> Active > Cooler > FinalState ) : pp_airco->Off" );
 			mTransitions[1] = new TsmTransition( 244, "( AircoFsm >> Active > Cooler > Idle ) => ( AircoFsm >> Active > Cooler > Idle ) : pp_airco->GetTarget" );
 			mTransitions[2] = new TsmTransition( 246, "( AircoFsm >> Active > Cooler > Idle ) => ( AircoFsm >> Active > Cooler > Idle ) : pp_airco->SetTarget" );

@@ -16,7 +16,7 @@ namespace Airco
 			TsmParent = oParent;
 
 			mNrTransitions = 2;
-			mTransitions = new TsmTransition[2];
+			mTransitions = new TsmTransition[mNrTransitions];
 			mTransitions[0] = new TsmTransition( 302, "( AircoFsm > CoolingSubFsm >> Composite >> Cooling >> Wait ) => ( AircoFsm > CoolingSubFsm >> Composite >> Cooling >> Stopping ) : pp_airco->SetTarget" );
 			mTransitions[1] = new TsmTransition( 306, "( AircoFsm > CoolingSubFsm >> Composite >> Cooling >> Wait ) => ( AircoFsm > CoolingSubFsm >> Composite >> Sensing ) : rp_sensor->CbBelow" );
 		}

@@ -16,7 +16,7 @@ namespace Airco
 			TsmParent = oParent;
 
 			mNrTransitions = 2;
-			mTransitions = new TsmTransition[2];
+			mTransitions = new TsmTransition[mNrTransitions];
 			mTransitions[0] = new TsmTransition( 303, "( AircoFsm > CoolingSubFsm >> Composite >> Cooling >> Stopping ) => ( AircoFsm > CoolingSubFsm >> Composite >> Cooling >> Stopping ) : rp_sensor->CbBelow" );
 			mTransitions[1] = new TsmTransition( 304, "( AircoFsm > CoolingSubFsm >> Composite >> Cooling >> Stopping ) => ( AircoFsm > CoolingSubFsm >> Composite >> Cooling >> ChoiceState ) : rp_sensor->CbStopped" );
 		}

@@ -181,7 +181,7 @@ namespace Airco
          TsmName   = "ChoiceState";
          TsmParent = oParent;
          mNrTransitions = 2;
-         mTransitions   = new TsmTransition[ 2 ];
+         mTransitions   = new TsmTransition[ mNrTransitions ];
          mTransitions[ 0 ] = new TsmTransition( 205, "( NvmServerFsm >> ChoiceState ) => ( NvmServerFsm >> Idle )" );
          mTransitions[ 1 ] = new TsmTransition( 206, "( NvmServerFsm >> ChoiceState ) => ( NvmServerFsm >> Idle )" );
       }
@@ -253,7 +253,7 @@ namespace Airco
          TsmName   = "Idle";
          TsmParent = oParent;
          mNrTransitions = 4;
-         mTransitions   = new TsmTransition[ 4 ];
+         mTransitions   = new TsmTransition[ mNrTransitions ];
          mTransitions[ 0 ] = new TsmTransition( 204, "( NvmServerFsm >> Idle ) => ( NvmServerFsm >> ChoiceState ) : GetTarget" );
          mTransitions[ 1 ] = new TsmTransition( 207, "( NvmServerFsm >> Idle ) => ( NvmServerFsm >> Idle ) : SetTarget" );
          mTransitions[ 2 ] = new TsmTransition( 200, "( NvmServerFsm >> Idle ) => ( NvmServerFsm >> ChoiceState ) : GetFanLevel" );
@@ -505,7 +505,7 @@ namespace Airco
          oLea_0194_0198 = new Lea_0194_0198( this );
 
          this.mNrStates = 4;
-         this.mStates = new TsmState[ 4 ];
+         this.mStates = new TsmState[ mNrStates ];
          this.mStates[ 0 ] = (TsmState) oIni_0194_0195;
          this.mStates[ 1 ] = (TsmState) oCho_0194_0196;
          this.mStates[ 2 ] = (TsmState) oCho_0194_0197;

@@ -279,7 +279,7 @@ namespace Airco
 		TsmParent = oParent; 
 
 		mNrTransitions = 1;
-		mTransitions = new TsmTransition[1];
+		mTransitions = new TsmTransition[mNrTransitions];
 		mTransitions[0] = new TsmTransition(0133, "( SensorServerPsm >> InitialState ) => ( SensorServerPsm >> Outer )"); }
 
 		/// <summary>
@@ -328,7 +328,7 @@ namespace Airco
 		TsmParent = oParent; 
 
 		mNrTransitions = 1;
-		mTransitions = new TsmTransition[1];
+		mTransitions = new TsmTransition[mNrTransitions];
 		mTransitions[0] = new TsmTransition(0122, "( SensorServerPsm >> Outer >> InitialState ) => ( SensorServerPsm >> Outer >> Inner )"); }
 
 		/// <summary>
@@ -376,7 +376,7 @@ namespace Airco
 		TsmParent = oParent; 
 
 		mNrTransitions = 1;
-		mTransitions = new TsmTransition[1];
+		mTransitions = new TsmTransition[mNrTransitions];
 		mTransitions[0] = new TsmTransition(0116, "( SensorServerPsm >> Outer >> Inner >> InitialState ) => ( SensorServerPsm >> Outer >> Inner >> Idle )"); }
 
 		/// <summary>
@@ -425,7 +425,7 @@ namespace Airco
 		TsmParent = oParent; 
 
 		mNrTransitions = 2;
-		mTransitions = new TsmTransition[2];
+		mTransitions = new TsmTransition[mNrTransitions];
 		mTransitions[0] = new TsmTransition(0117, "( SensorServerPsm >> Outer >> Inner >> Idle ) => ( SensorServerPsm >> Outer >> Inner >> SenseAbove ) : SignalAbove");
 		mTransitions[1] = new TsmTransition(0119, "( SensorServerPsm >> Outer >> Inner >> Idle ) => ( SensorServerPsm >> Outer >> Inner >> SenseBelow ) : SignalBelow"); }
 
@@ -581,7 +581,7 @@ namespace Airco
 		TsmParent = oParent; 
 
 		mNrTransitions = 1;
-		mTransitions = new TsmTransition[1];
+		mTransitions = new TsmTransition[mNrTransitions];
 		mTransitions[0] = new TsmTransition(0118, "( SensorServerPsm >> Outer >> Inner >> SenseAbove ) => ( SensorServerPsm >> Outer >> Inner >> Idle )"); }
 
 		/// <summary>
@@ -693,7 +693,7 @@ namespace Airco
 		TsmParent = oParent; 
 
 		mNrTransitions = 1;
-		mTransitions = new TsmTransition[1];
+		mTransitions = new TsmTransition[mNrTransitions];
 		mTransitions[0] = new TsmTransition(0120, "( SensorServerPsm >> Outer >> Inner >> SenseBelow ) => ( SensorServerPsm >> Outer >> Inner >> Idle )"); }
 
 		private int[] aNatives = {120};
@@ -939,7 +939,7 @@ namespace Airco
 		mRegions.Add(oReg_0110_0111); 
 
 		mNrTransitions = 1;
-		mTransitions = new TsmTransition[1];
+		mTransitions = new TsmTransition[mNrTransitions];
 		mTransitions[0] = new TsmTransition(0123, "( SensorServerPsm >> Outer >> Inner ) => ( SensorServerPsm >> Outer >> Stopping ) : Stop"); }
 
 		public void Tra_0108_0122(TsmHandler oHandler)
@@ -1056,7 +1056,7 @@ namespace Airco
 		TsmParent = oParent; 
 
 		mNrTransitions = 1;
-		mTransitions = new TsmTransition[1];
+		mTransitions = new TsmTransition[mNrTransitions];
 		mTransitions[0] = new TsmTransition(0124, "( SensorServerPsm >> Outer >> Stopping ) => ( SensorServerPsm >> Outer >> Inner )"); }
 
 		/// <summary>
