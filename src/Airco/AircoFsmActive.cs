@@ -141,7 +141,7 @@ public class Ini_0251_0252 : TsmPseudo {
     override public bool ExecuteTransition(TsmHandler oHandler) {
         bool retVal = false;
         switch (oHandler.Index) {
-        case 262: retVal = true;; break;
+        case 262: retVal = true; break;
         default: throw new TsmException("Unknown Index " + oHandler.Index);
         }
         return retVal;
@@ -228,8 +228,8 @@ public class Cho_0251_0254 : TsmPseudo {
         switch (oHandler.Index) {
         // 266 and 265 leave this choice state, so returning true here signals that the transition
         // starts from this state rather than entering it.
-        case 266: retVal = true;; break;
-        case 265: retVal = true;; break;
+        case 266: retVal = true; break;
+        case 265: retVal = true; break;
         // 264 arrives from ReportLevel on GetLevel; entering runs Initial, which immediately
         // evaluates the guard and sets up the next transition.
         case 264: Tra_0251_0264(oHandler); break;
@@ -647,8 +647,8 @@ public class Lea_0251_0261 : TsmLeaf {
         case 262: Tra_0251_0262(oHandler); break;
         // 267 and 264 start from this state; returning true tells the caller to let the region
         // finish the move.
-        case 267: retVal = true;; break;
-        case 264: retVal = true;; break;
+        case 267: retVal = true; break;
+        case 264: retVal = true; break;
         default: throw new TsmException("Unknown Index " + oHandler.Index);
         }
         return retVal;
@@ -889,7 +889,7 @@ public class Lea_0234_0268 : TsmLeaf {
         case 271: Tra_0234_0271(oHandler); break;
         // 270 starts from Standby, so it returns true so that the caller completes the move into
         // Active.
-        case 270: retVal = true;; break;
+        case 270: retVal = true; break;
         default: throw new TsmException("Unknown Index " + oHandler.Index);
         }
         return retVal;

@@ -25,8 +25,8 @@ public class Cla_0003_0004 : TsmProtocolClass
 	{
 		TsmName = sInstanceName;
 		TsmParent = oParent;
-		oFsm_0004_0006 = new Fsm_0004_0006( ( TsmBase ) this );
-		TsmPI__Port = new TsmIPort_IAirco( ( TsmClass ) this );
+		oFsm_0004_0006 = new Fsm_0004_0006( this );
+		TsmPI__Port = new TsmIPort_IAirco( this );
 		mPSMessager = new TsmPSPort();
 		// Base-class reset, snapshot and visit checks loop over oFsms, so every machine this class
 		// owns must be listed here.
@@ -55,7 +55,7 @@ public class Cla_0003_0004 : TsmProtocolClass
 		// The call snapshot is held only while this trigger runs, so TsmSnap during the trigger
 		// shows state plus call; both are cleared afterwards.
 		SnapCall = oTrigger.Snap();
-		TsmHandler oHandler = new TsmHandler( ( TsmClass ) this, oTrigger );
+		TsmHandler oHandler = new TsmHandler( this, oTrigger );
 		oFsm_0004_0006.ExecuteTriggerFsm( oHandler );
 		SnapCall = "";
 		// Clearing SnapState forces the next TsmSnap to rebuild it, since the trigger may have
@@ -130,7 +130,7 @@ public class Cla_0003_0004 : TsmProtocolClass
 	{
 		// Runs after links are formed, entering the machine so it settles in its first state
 		// before any trigger arrives.
-		TsmHandler oHandler = new TsmHandler( ( TsmClass ) this );
+		TsmHandler oHandler = new TsmHandler( this );
 		oHandler.Action = TsmHandlerAction.ENTER;
 		oFsm_0004_0006.ExecuteHandler( oHandler );
 	} // TsmPrepare

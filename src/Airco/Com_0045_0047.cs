@@ -29,7 +29,7 @@ public class Com_0045_0047 : TsmCompound
 	{
 		TsmName = "Outer";
 		TsmParent = oParent;
-		oReg_0047_0048 = new Reg_0047_0048( ( TsmBase ) this );
+		oReg_0047_0048 = new Reg_0047_0048( this );
 		mRegions.Add( oReg_0047_0048 );
 		mNrTransitions = 1;
 		mTransitions = new TsmTransition[ mNrTransitions ];

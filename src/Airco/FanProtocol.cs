@@ -31,9 +31,7 @@ namespace Airco
         case "Port":
           return TsmPI__Port;
       }
-      string sDefect;
-      sDefect = "No port '" + sPortName + "' @ ( Xmi > Data > Protocols > FanProtocol > FanServer )";
-      throw new TsmException(sDefect);
+      throw new TsmException("No port '" + sPortName + "' @ ( Xmi > Data > Protocols > FanProtocol > FanServer )");
     }
 
     /// <summary>
@@ -821,9 +819,7 @@ namespace Airco
           Port.Source = this;
           return;
       }
-      string sDefect;
-      sDefect = "No port '" + sPortName + "' @ ( Xmi > Data > Protocols > FanProtocol > FanClient )";
-      throw new TsmException(sDefect);
+      throw new TsmException("No port '" + sPortName + "' @ ( Xmi > Data > Protocols > FanProtocol > FanClient )");
     }
 
     public override void ExecuteTrigger(TsmTrigger oTrigger)
@@ -989,9 +985,7 @@ namespace Airco
           Port.Source = this;
           return;
       }
-      string sDefect;
-      sDefect = "No port '" + sPortName + "' @ ( Xmi > Data > Protocols > NvmProtocol > NvmClient )";
-      throw new TsmException(sDefect);
+      throw new TsmException("No port '" + sPortName + "' @ ( Xmi > Data > Protocols > NvmProtocol > NvmClient )");
     }
 
     /// <summary>

@@ -23,7 +23,7 @@ public class Fsm_0004_0006 : TsmFsm
 	{
 		TsmName = "AircoServerPsm";
 		TsmParent = oParent;
-		oReg_0006_0007 = new Reg_0006_0007( ( TsmBase ) this );
+		oReg_0006_0007 = new Reg_0006_0007( this );
 		// States are reached only through this region, so every trigger passes through it.
 		mRegions.Add( oReg_0006_0007 );
 		mNrTransitions = 0;

@@ -420,7 +420,7 @@ namespace Airco
                case 23:
                {
                   TsmTrigger_INvm___SetTarget oTrigger = (TsmTrigger_INvm___SetTarget) oHandler.Trigger;
-                  this.Port___SetTarget( (System.Int32) oTrigger.Target, oHandler );
+                  this.Port___SetTarget( oTrigger.Target, oHandler );
                   break;
                }
                case 24:
@@ -429,7 +429,7 @@ namespace Airco
                case 25:
                {
                   TsmTrigger_INvm___SetFanLevel oTrigger = (TsmTrigger_INvm___SetFanLevel) oHandler.Trigger;
-                  this.Port___SetFanLevel( (FanLevel) oTrigger.Level, oHandler );
+                  this.Port___SetFanLevel( oTrigger.Level, oHandler );
                   break;
                }
                default:
@@ -506,10 +506,10 @@ namespace Airco
 
          this.mNrStates = 4;
          this.mStates = new TsmState[ mNrStates ];
-         this.mStates[ 0 ] = (TsmState) oIni_0194_0195;
-         this.mStates[ 1 ] = (TsmState) oCho_0194_0196;
-         this.mStates[ 2 ] = (TsmState) oCho_0194_0197;
-         this.mStates[ 3 ] = (TsmState) oLea_0194_0198;
+         this.mStates[ 0 ] = oIni_0194_0195;
+         this.mStates[ 1 ] = oCho_0194_0196;
+         this.mStates[ 2 ] = oCho_0194_0197;
+         this.mStates[ 3 ] = oLea_0194_0198;
       }
 
       /// <summary>
@@ -656,7 +656,7 @@ namespace Airco
          TsmName = "NvmServerFsm";
          TsmParent = oParent;
          oReg_0193_0194 = new Reg_0193_0194( this );
-         this.mRegions.Add( (TsmRegion) oReg_0193_0194 );
+         this.mRegions.Add( oReg_0193_0194 );
          mNrTransitions = 0;
       }
 

@@ -26,9 +26,9 @@ public class Reg_0006_0007 : TsmRegion
 	{
 		TsmName = "";
 		TsmParent = oParent;
-		oIni_0007_0008 = new Ini_0007_0008( ( TsmBase ) this );
-		oCom_0007_0009 = new Com_0007_0009( ( TsmBase ) this );
-		oLea_0007_0035 = new Lea_0007_0035( ( TsmBase ) this );
+		oIni_0007_0008 = new Ini_0007_0008( this );
+		oCom_0007_0009 = new Com_0007_0009( this );
+		oLea_0007_0035 = new Lea_0007_0035( this );
 		mNrStates = 3;
 		// Order in mStates is fixed: initial at 0, the compound at 1, Standby at 2.
 		mStates = new TsmState[ mNrStates ];

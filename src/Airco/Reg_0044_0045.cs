@@ -24,8 +24,8 @@ public class Reg_0044_0045 : TsmRegion
 	{
 		TsmName = "Cooler";
 		TsmParent = oParent;
-		oIni_0045_0046 = new Ini_0045_0046( ( TsmBase ) this );
-		oCom_0045_0047 = new Com_0045_0047( ( TsmBase ) this );
+		oIni_0045_0046 = new Ini_0045_0046( this );
+		oCom_0045_0047 = new Com_0045_0047( this );
 		mNrStates = 2;
 		mStates = new TsmState[ mNrStates ];
 		mStates[ 0 ] = oIni_0045_0046;

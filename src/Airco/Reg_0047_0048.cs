@@ -25,9 +25,9 @@ public class Reg_0047_0048 : TsmRegion
 	{
 		TsmName = "";
 		TsmParent = oParent;
-		oIni_0048_0049 = new Ini_0048_0049( ( TsmBase ) this );
-		oLea_0048_0050 = new Lea_0048_0050( ( TsmBase ) this );
-		oLea_0048_0051 = new Lea_0048_0051( ( TsmBase ) this );
+		oIni_0048_0049 = new Ini_0048_0049( this );
+		oLea_0048_0050 = new Lea_0048_0050( this );
+		oLea_0048_0051 = new Lea_0048_0051( this );
 		mNrStates = 3;
 		// Order in mStates is fixed: initial, Idle, Cooling.
 		mStates = new TsmState[ mNrStates ];

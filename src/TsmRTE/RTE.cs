@@ -53,9 +53,7 @@ namespace TsmRTE
 
         public static void AddNative(string sNative)
         {
-            string s;
-            s = "NaTr: " + sNative;
-            Records.Add(s);
+            Records.Add("NaTr: " + sNative);
         }
 
         /// <summary>
@@ -108,9 +106,7 @@ namespace TsmRTE
 
         public static void AddStates(string sStates)
         {
-            string s;
-            s = "States: " + sStates;
-            Records.Add(s);
+            Records.Add("States: " + sStates);
         }
 
         public static void UnhandledFunction(string sEvent)
@@ -495,7 +491,7 @@ namespace TsmRTE
 				mCurrentState.ExecuteTrigger(oHandler);
 				mCurrentState.ExecuteHandler(oHandler);
 				this.ExecuteHandler(oHandler);
-				mbFinal = (oHandler.Action == TsmHandlerAction.FINAL) ? true : false;
+				mbFinal = oHandler.Action == TsmHandlerAction.FINAL;
 			}
 		}
 		public override void ExecuteTriggerless(TsmHandler oHandler)
