@@ -256,30 +256,30 @@ namespace TsmRTE
 		/// </summary>
 		public virtual string TotalName()
 		{
-			string sComa = "";
+			string sPrefix = "";
 			string sLast;
 			
 			if (null != TsmParent)
 			{
-				sComa = TsmParent.TotalName();
+				sPrefix = TsmParent.TotalName();
 				// This takes the last character of the parent name, so a parent with an empty
 				// TotalName makes Substring throw.
-				sLast = sComa.Substring(sComa.Length -1, 1);
+				sLast = sPrefix.Substring(sPrefix.Length -1, 1);
 				if (sLast != ">")
 				{
-					sComa += " ";
+					sPrefix += " ";
 				}
-				sComa += ">";
+				sPrefix += ">";
 				if (!string.IsNullOrEmpty(TsmName))
 				{
-					sComa += " ";
+					sPrefix += " ";
 				}
 			}
 			if (TsmParent is TsmSubFsm)
 			{
-				return sComa + "{" + TsmName + "}";
+				return sPrefix + "{" + TsmName + "}";
 			}
-			else return sComa + TsmName;
+			else return sPrefix + TsmName;
 		}
 		public virtual string FullName()
 		{

@@ -99,8 +99,8 @@ namespace TsmRTE
             }
         }
 
-        //  Logging level test
-        public static void Lgl(int iLevel, String s)
+        // Logs s only when iLevel is at most the log level.
+        public static void LogAtLevel(int iLevel, String s)
         {
             if (iLevel <= mLogLevel)
             {
@@ -137,8 +137,8 @@ namespace TsmRTE
         public static void ShowException(String s, Exception e)
         {
             Console.WriteLine(e.Message);
-            Lgl(1, e.Message);
-            Lgl(1, (s + " : " + e.StackTrace));
+            LogAtLevel(1, e.Message);
+            LogAtLevel(1, s + " : " + e.StackTrace);
         }
 
         /// <summary>

@@ -211,7 +211,7 @@ namespace TsmRTE
                     }
                     oReached[sState] = new int[] { TsmRecorder.NumberOfRecords, TsmRecorder.NumberOfExtCalls };
                 }
-                Tsm.Lgl(2, "Scenario " + NumberOfScenarios + ":" + Environment.NewLine + GetCurrentScenario());
+                Tsm.LogAtLevel(2, "Scenario " + NumberOfScenarios + ":" + Environment.NewLine + GetCurrentScenario());
             }
             while (NextScenario());
             EndWaitingThreads();
