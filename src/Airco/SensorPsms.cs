@@ -1,8 +1,6 @@
 using System;
 using TsmRTE;
 
-using System.Security.Permissions;
-
 namespace Airco
 {
 	public class Reg_0077_0078 : TsmRegion

@@ -1,6 +1,5 @@
 namespace TsmRTE
 {
-    using System.Diagnostics;
     using System;
     using System.Runtime.Remoting.Contexts;
     using System.IO;
